@@ -46,9 +46,9 @@ namespace PLINQQuery
             Console.WriteLine("Press a key to see Method 3 results");
             Console.ReadLine();
 
-            var paralleltQuery2 = source.AsParallel().Where(n => n % 10 == 0).Select(n => n);
+            var parallelQuery2 = source.AsParallel().Where(n => n % 10 == 0).Select(n => n);
             //Query the method 3 output by using foreach:
-            foreach (int i in paralleltQuery2)
+            foreach (int i in parallelQuery2)
                 Console.WriteLine(i);
 
             //End the execution after displaying to console
